@@ -1580,6 +1580,7 @@ public class choidungsai : MonoBehaviour {
         else//để cho dungsai = false là nhấn sai
         {
             coads++;
+            Loop = false;
             if (battu.lienket != null)
             {
                 battu.lienket.sou.PlayOneShot(battu.lienket.sai);
@@ -1782,6 +1783,7 @@ public class choidungsai : MonoBehaviour {
         else//nếu == true, bấm sai sẽ run
         {
             coads++;
+            Loop = false;
             if (battu.lienket != null)
             {
                 battu.lienket.sou.PlayOneShot(battu.lienket.sai);

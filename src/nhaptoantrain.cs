@@ -3249,6 +3249,48 @@ public class nhaptoantrain : MonoBehaviour
     }
 
 
+    // Sets the level from the score, in the same bands as nhaptoan.
+    void cap()
+    {
+        if (diem <= 20) capcong = 1;
+        else if (diem > 20 && diem <= 40) capcong = 2;
+        else if (diem > 40 && diem <= 70) capcong = 3;
+        else if (diem > 70 && diem <= 100) capcong = 4;
+        else if (diem > 100 && diem <= 130) capcong = 5;
+        else if (diem > 130 && diem <= 160) capcong = 6;
+        else if (diem > 160 && diem <= 190) capcong = 7;
+        else if (diem > 190 && diem <= 220) capcong = 8;
+        else if (diem > 220 && diem <= 250) capcong = 9;
+        else if (diem > 250 && diem <= 280) capcong = 10;
+        else if (diem > 280 && diem <= 310) capcong = 11;
+        else if (diem > 310 && diem <= 340) capcong = 12;
+        else if (diem > 340 && diem <= 370) capcong = 13;
+        else if (diem > 370 && diem <= 400) capcong = 14;
+        else if (diem > 400 && diem <= 430) capcong = 15;
+        else if (diem > 430 && diem <= 460) capcong = 16;
+        else if (diem > 460 && diem <= 490) capcong = 17;
+        else if (diem > 490 && diem <= 520) capcong = 18;
+        else if (diem > 520 && diem <= 560) capcong = 19;
+        else if (diem > 560 && diem <= 600) capcong = 20;
+        else if (diem > 600 && diem <= 640) capcong = 21;
+        else if (diem > 640 && diem <= 680) capcong = 22;
+        else if (diem > 680 && diem <= 720) capcong = 23;
+        else if (diem > 720 && diem <= 760) capcong = 24;
+        else if (diem > 760 && diem <= 800) capcong = 25;
+        else if (diem > 800 && diem <= 840) capcong = 26;
+        else if (diem > 840 && diem <= 880) capcong = 27;
+        else if (diem > 880 && diem <= 920) capcong = 28;
+        else if (diem > 920 && diem <= 970) capcong = 29;
+        else if (diem > 970 && diem <= 1020) capcong = 30;
+        else if (diem > 1020 && diem <= 1070) capcong = 31;
+        else if (diem > 1070 && diem <= 1120) capcong = 32;
+        else if (diem > 1120 && diem <= 1170) capcong = 33;
+        else if (diem > 1170 && diem <= 1300) capcong = 34;
+        else if (diem > 1300 && diem <= 1500) capcong = 35;
+        else if (diem > 1500 && diem <= 2000) capcong = 36;
+        else if (diem > 2000) capcong = 50;
+    }
+
     /// <summary>
     /// Starts a new question. The typed digits are cleared first so nothing from the last answer
     /// carries over, then one of eight question forms is picked with equal chance.
@@ -3462,6 +3504,7 @@ public class nhaptoantrain : MonoBehaviour
                 hiendiem.text = string.Empty + diem;
                 // The new question is drawn before the timer is reset. Both happen in this call,
                 // so Update never counts the new question against the old time.
+                cap();
                 pheptoan();
                 timerVarible = 16;
                 Loop = true;
