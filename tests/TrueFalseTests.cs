@@ -1,0 +1,86 @@
+using Xunit;
+using static Player;
+
+public class TrueFalseTests
+{
+    static readonly string[] Judge = RoundControlsTests.Judge;
+
+    static string WrongJudgement(SceneHost host) => IsTrue(host["de"]) ? "nhansai" : "nhandung";
+
+    [Fact]
+    public void TimedGameScoresRightJudgementsWithSevenSecondsEach()
+    {
+        SceneHost host = Start("choidungsai", "choi");
+        Assert.Equal("off", host["nutdung"]);
+        Press(host, "nhanbegin");
+        Assert.Equal("on", host["nutdung"]);
+        Assert.Equal("on", host["nutsai"]);
+        Assert.Matches(@"^\d+ [-+x÷] \d+ = \d+$", host["de"]);
+        Wait(host, 0.5);
+        Assert.Equal("6", host["ttime"]);
+
+        Wait(host, 5);
+        AnswerRight(host, Judge);
+        Assert.Equal("1", host["xdiem"]);
+        Wait(host, 6.5);
+        Assert.Equal("hidden", host["gameover"]);
+        Wait(host, 1);
+        Assert.Equal("shown", host["gameover"]);
+        Assert.Equal("off", host["nutdung"]);
+        Assert.Equal("1", host["diemcuaban"]);
+    }
+
+    [Fact]
+    public void TimedGameEndsOnAWrongJudgementAndItsClockStops()
+    {
+        SetBest(2, 0);
+        SceneHost host = Start("choidungsai", "choi", "nhanbegin");
+        AnswerRight(host, Judge);
+        Wait(host, 2);
+        Press(host, WrongJudgement(host));
+        Assert.Equal("shown", host["gameover"]);
+        Assert.Equal("off", host["nutsai"]);
+        Assert.Equal("1", host["diemcuaban"]);
+        Assert.Equal("0", host["diemcaonhat"]);
+        Assert.Equal(1, Best(2));
+
+        string clock = host["ttime"];
+        Wait(host, 10);
+        Assert.Equal(clock, host["ttime"]);
+        Assert.Equal("0", host["diemcaonhat"]);
+        Press(host, "home");
+        Assert.Equal("1", host["dungsai"]);
+    }
+
+    [Fact]
+    public void TimedGameKeepsAHigherBestScore()
+    {
+        SetBest(2, 5);
+        SceneHost host = Start("choidungsai", "choi", "nhanbegin");
+        Wait(host, 7.5);
+        Assert.Equal("shown", host["gameover"]);
+        Assert.Equal("5", host["diemcaonhat"]);
+        Assert.Equal("0", host["diemcuaban"]);
+        Assert.Equal(5, Best(2));
+    }
+
+    [Fact]
+    public void PracticeShowsTheTrueEquationAndEndsOnAWrongJudgement()
+    {
+        SceneHost host = Start("choidungsai", "luyen", "nhanbegin");
+        for (int score = 1; score <= 3; score++)
+        {
+            Assert.StartsWith(host["de"].Substring(0, host["de"].LastIndexOf('=')), host["dapan"]);
+            Assert.True(IsTrue(host["dapan"]));
+            AnswerRight(host, Judge);
+            Assert.Equal(score.ToString(), host["xdiem"]);
+        }
+        Wait(host, 10);
+        Assert.Equal("hidden", host["gameover"]);
+
+        Press(host, WrongJudgement(host));
+        Assert.Equal("shown", host["gameover"]);
+        Assert.Equal("off", host["nutdung"]);
+        Assert.Equal("3", host["diemcuaban"]);
+    }
+}
