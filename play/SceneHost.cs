@@ -32,7 +32,8 @@ public class SceneHost
         ["traininput"] = new[] { typeof(nhaptoantrain) },
     };
 
-    /// <summary>The button each handler is wired to; a press goes through only while all of them are on.</summary>
+    /// <summary>The button each handler is wired to; a press goes through only while all of them are on.
+    /// The typed-answer games switch their submit button under two names, sumit and submit.</summary>
     static readonly Dictionary<string, string[]> Wiring = new Dictionary<string, string[]>
     {
         ["chona"] = new[] { "ca" }, ["chonb"] = new[] { "cb" }, ["chonc"] = new[] { "cc" }, ["chond"] = new[] { "cd" },
@@ -112,7 +113,7 @@ public class SceneHost
     static void Call(MonoBehaviour script, string method)
     {
         MethodInfo info = script.GetType().GetMethod(method, BindingFlags.Instance | BindingFlags.Public | BindingFlags.NonPublic, Type.EmptyTypes);
-        if (info != null && !script.gameObject.destroyed) info.Invoke(script, null);
+        if (info != null && !script.gameObject.destroyed) info.Invoke(script, BindingFlags.DoNotWrapExceptions, null, null, null);
     }
 
     /// <summary>The button handlers the player can press now: each public method of the scripts in the scene.</summary>
@@ -128,8 +129,7 @@ public class SceneHost
             MethodInfo info = script.GetType().GetMethod(method, BindingFlags.Instance | BindingFlags.Public | BindingFlags.DeclaredOnly, Type.EmptyTypes);
             if (info == null) continue;
             if (Wiring.TryGetValue(method, out string[] wired) && !wired.All(w => IsOn(script, w))) return false;
-            try { info.Invoke(script, null); }
-            catch (TargetInvocationException e) { throw e.InnerException; }
+            info.Invoke(script, BindingFlags.DoNotWrapExceptions, null, null, null);
             Sweep();
             return true;
         }
@@ -146,11 +146,7 @@ public class SceneHost
     public void Frame(float deltaTime)
     {
         Time.deltaTime = deltaTime;
-        foreach (MonoBehaviour script in scripts.ToList())
-        {
-            try { Call(script, "Update"); }
-            catch (TargetInvocationException e) { throw e.InnerException; }
-        }
+        foreach (MonoBehaviour script in scripts.ToList()) Call(script, "Update");
         Sweep();
     }
 

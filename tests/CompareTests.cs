@@ -51,10 +51,7 @@ public class CompareTests
         Assert.Equal("6", host["ttime"]);
         Wait(host, 5);
         AnswerRight(host, Relate);
-        Wait(host, 6.5);
-        Assert.Equal("hidden", host["gameover"]);
-        Wait(host, 1);
-        Assert.Equal("shown", host["gameover"]);
+        RunsOutAfter(host, 7);
         Assert.All(Looks, b => Assert.StartsWith("off", host[b]));
         Assert.Equal("1", host["diemcuaban"]);
         Assert.Equal("0", host["diemcaonhat"]);
@@ -77,8 +74,6 @@ public class CompareTests
         Assert.Equal("1", host["diemcuaban"]);
         Assert.Equal("3", host["diemcaonhat"]);
         Assert.Equal(3, Best(4));
-        string clock = host["ttime"];
-        Wait(host, 10);
-        Assert.Equal(clock, host["ttime"]);
+        ClockStopped(host);
     }
 }

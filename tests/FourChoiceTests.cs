@@ -52,12 +52,7 @@ public class FourChoiceTests
         Assert.Equal("7", host["ttime"]);
         Wait(host, 5);
         AnswerRight(host, Buttons);
-        Wait(host, 7.5);
-        Assert.Equal("hidden", host["gameover"]);
-        Assert.Equal("0", host["ttime"]);
-
-        Wait(host, 1);
-        Assert.Equal("shown", host["gameover"]);
+        RunsOutAfter(host, 8);
         Assert.All(Looks, b => Assert.StartsWith("off", host[b]));
         Assert.Equal("1", host["diemdatdc"]);
         Assert.Equal("0", host["diemcaonhat"]);

@@ -29,6 +29,23 @@ static class Player
         for (int frame = 0; frame < (int)Math.Round(seconds * 10); frame++) host.Frame(0.1f);
     }
 
+    /// <summary>The round is still on half a second before the given seconds have passed, and over half a second after.</summary>
+    public static void RunsOutAfter(SceneHost host, double seconds)
+    {
+        Wait(host, seconds - 0.5);
+        Assert.Equal("hidden", host["gameover"]);
+        Wait(host, 1);
+        Assert.Equal("shown", host["gameover"]);
+    }
+
+    /// <summary>The clock no longer moves once the round has ended.</summary>
+    public static void ClockStopped(SceneHost host)
+    {
+        string clock = host["ttime"];
+        Wait(host, 20);
+        Assert.Equal(clock, host["ttime"]);
+    }
+
     public static void SetBest(int mode, int score) => PlayerPrefs.SetInt("HighScore" + mode, score);
 
     public static int Best(int mode) => PlayerPrefs.GetInt("HighScore" + mode, 0);

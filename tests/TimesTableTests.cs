@@ -29,10 +29,7 @@ public class TimesTableTests
         }
         Wait(host, 0.5);
         Assert.Equal("6", host["ttime"]);
-        Wait(host, 6);
-        Assert.Equal("hidden", host["gameover"]);
-        Wait(host, 1);
-        Assert.Equal("shown", host["gameover"]);
+        RunsOutAfter(host, 6.5);
         Assert.All(Looks, b => Assert.StartsWith("off", host[b]));
         Assert.Equal("20", host["diemcuaban"]);
     }
@@ -52,9 +49,7 @@ public class TimesTableTests
         Assert.Equal("2", host["diemcuaban"]);
         Assert.Equal("1", host["diemcaonhat"]);
         Assert.Equal(2, Best(3));
-        string clock = host["ttime"];
-        Wait(host, 10);
-        Assert.Equal(clock, host["ttime"]);
+        ClockStopped(host);
 
         Press(host, "reset");
         Press(host, "nhanbegin");

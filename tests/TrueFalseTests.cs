@@ -22,10 +22,7 @@ public class TrueFalseTests
         Wait(host, 5);
         AnswerRight(host, Judge);
         Assert.Equal("1", host["xdiem"]);
-        Wait(host, 6.5);
-        Assert.Equal("hidden", host["gameover"]);
-        Wait(host, 1);
-        Assert.Equal("shown", host["gameover"]);
+        RunsOutAfter(host, 7);
         Assert.Equal("off", host["nutdung"]);
         Assert.Equal("1", host["diemcuaban"]);
     }
@@ -44,9 +41,7 @@ public class TrueFalseTests
         Assert.Equal("0", host["diemcaonhat"]);
         Assert.Equal(1, Best(2));
 
-        string clock = host["ttime"];
-        Wait(host, 10);
-        Assert.Equal(clock, host["ttime"]);
+        ClockStopped(host);
         Assert.Equal("0", host["diemcaonhat"]);
         Press(host, "home");
         Assert.Equal("1", host["dungsai"]);
@@ -57,8 +52,7 @@ public class TrueFalseTests
     {
         SetBest(2, 5);
         SceneHost host = Start("choidungsai", "choi", "nhanbegin");
-        Wait(host, 7.5);
-        Assert.Equal("shown", host["gameover"]);
+        RunsOutAfter(host, 7);
         Assert.Equal("5", host["diemcaonhat"]);
         Assert.Equal("0", host["diemcuaban"]);
         Assert.Equal(5, Best(2));

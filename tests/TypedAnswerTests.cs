@@ -58,10 +58,7 @@ public class TypedAnswerTests
         Assert.Equal("15", host["ttime"]);
         Wait(host, 10);
         AnswerRight(host, Keypad);
-        Wait(host, 15.5);
-        Assert.Equal("hidden", host["gameover"]);
-        Wait(host, 1);
-        Assert.Equal("shown", host["gameover"]);
+        RunsOutAfter(host, 16);
         Assert.Equal("off", host["submit"]);
         Assert.Equal("1", host["diemcuaban"]);
         Assert.Equal("0", host["diemcaonhat"]);
@@ -82,9 +79,7 @@ public class TypedAnswerTests
         Assert.Equal("1", host["diemcuaban"]);
         Assert.Equal("4", host["diemcaonhat"]);
         Assert.Equal(4, Best(5));
-        string clock = host["ttime"];
-        Wait(host, 20);
-        Assert.Equal(clock, host["ttime"]);
+        ClockStopped(host);
         Assert.False(host.Press("nhansubmid"));
     }
 }
