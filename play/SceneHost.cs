@@ -49,7 +49,6 @@ public class SceneHost
     };
 
     readonly List<MonoBehaviour> scripts = new List<MonoBehaviour>();
-    GameObject background;
 
     public string Scene { get; private set; }
 
@@ -73,7 +72,7 @@ public class SceneHost
         Scene = name;
         Loads++;
         scripts.RemoveAll(s => !s.gameObject.kept);
-        background = new GameObject("background");
+        var background = new GameObject("background");
         background.AddComponent(typeof(SpriteRenderer));
         var fresh = new List<MonoBehaviour> { (MonoBehaviour)background.AddComponent(typeof(scale)) };
         foreach (Type type in types)
@@ -86,7 +85,7 @@ public class SceneHost
             }
             fresh.Add(script);
         }
-        scripts.AddRange(fresh.Skip(1));
+        scripts.AddRange(fresh);
         foreach (MonoBehaviour script in fresh) Call(script, "Awake");
         foreach (MonoBehaviour script in fresh) Call(script, "Start");
         Sweep();
@@ -174,7 +173,7 @@ public class SceneHost
                 else if (value is Button button) screen[field.Name] = (button.interactable ? "on" : "off") + (button.image.sprite != null ? " " + button.image.sprite.name : "");
                 else if (value is GameObject panel) screen[field.Name] = panel.activeSelf ? "shown" : "hidden";
             }
-        Vector3 s = background.transform.localScale;
+        Vector3 s = scripts.OfType<scale>().Single().transform.localScale;
         screen["background"] = string.Format(CultureInfo.InvariantCulture, "scale {0:0.##} x {1:0.##}", s.x, s.y);
         return screen;
     }

@@ -13,20 +13,12 @@ namespace UnityEngine
         public string name;
 
         /// <summary>Marks the object gone; play drops a destroyed GameObject from its scene.</summary>
-        public static void Destroy(Object obj)
-        {
-            GameObject go = obj as GameObject ?? (obj as Component)?.gameObject;
-            if (go != null) go.destroyed = true;
-        }
+        public static void Destroy(Object obj) => Owner(obj).destroyed = true;
 
         /// <summary>Keeps the GameObject when play loads the next scene.</summary>
-        public static void DontDestroyOnLoad(Object target)
-        {
-            GameObject go = target as GameObject ?? (target as Component)?.gameObject;
-            if (go != null) go.kept = true;
-        }
+        public static void DontDestroyOnLoad(Object target) => Owner(target).kept = true;
 
-        public override string ToString() => name;
+        static GameObject Owner(Object obj) => obj as GameObject ?? ((Component)obj).gameObject;
     }
 
     public class GameObject : Object
@@ -63,9 +55,7 @@ namespace UnityEngine
         public T GetComponent<T>() where T : Component => gameObject.GetComponent<T>();
     }
 
-    public class Behaviour : Component { }
-
-    public class MonoBehaviour : Behaviour { }
+    public class MonoBehaviour : Component { }
 
     public class Transform : Component
     {
