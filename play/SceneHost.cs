@@ -32,8 +32,7 @@ public class SceneHost
         ["traininput"] = new[] { typeof(nhaptoantrain) },
     };
 
-    /// <summary>The button each handler is wired to; a press goes through only while all of them are on.
-    /// The typed-answer games switch their submit button under two names, sumit and submit.</summary>
+    /// <summary>The button each handler is wired to; a press goes through only while all of them are on.</summary>
     static readonly Dictionary<string, string[]> Wiring = new Dictionary<string, string[]>
     {
         ["chona"] = new[] { "ca" }, ["chonb"] = new[] { "cb" }, ["chonc"] = new[] { "cc" }, ["chond"] = new[] { "cd" },
@@ -43,7 +42,7 @@ public class SceneHost
         ["nhan1"] = new[] { "a1" }, ["nhan2"] = new[] { "a2" }, ["nhan3"] = new[] { "a3" }, ["nhan4"] = new[] { "a4" },
         ["nhan5"] = new[] { "a5" }, ["nhan6"] = new[] { "a6" }, ["nhan7"] = new[] { "a7" }, ["nhan8"] = new[] { "a8" },
         ["nhan9"] = new[] { "a9" }, ["nhanz"] = new[] { "a0" }, ["nhanxoa"] = new[] { "xoa" },
-        ["nhansubmid"] = new[] { "sumit", "submit" },
+        ["nhansubmid"] = new[] { "sumit" },
         ["nhannext"] = new[] { "tiep" }, ["nhantruoc"] = new[] { "sau" },
         ["nhanbegin"] = new[] { "begin" },
     };
@@ -62,7 +61,6 @@ public class SceneHost
             foreach (FieldInfo field in type.GetFields(BindingFlags.Static | BindingFlags.Public | BindingFlags.NonPublic))
                 if (typeof(MonoBehaviour).IsAssignableFrom(field.FieldType)) field.SetValue(null, null);
         SceneManager.Requested = null;
-        CultureInfo.CurrentCulture = CultureInfo.InvariantCulture;
     }
 
     /// <summary>Drops the old scene's objects, bar those kept, and builds, wakes and starts the new one.</summary>

@@ -116,7 +116,7 @@ public class choidungsai : MonoBehaviour {
                 timerVarible -= Time.deltaTime;
 
                 ttime.text = string.Empty; // initialize/clear the text property
-                string tempTimerHolder = timerVarible.ToString();
+                string tempTimerHolder = timerVarible.ToString(System.Globalization.CultureInfo.InvariantCulture);
 
                 // This keeps the digits before the decimal point and drops any other character.
                 // For example, 6.73 shows "6" and 0.4 shows "0".

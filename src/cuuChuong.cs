@@ -62,7 +62,7 @@ public class cuuChuong : MonoBehaviour
             {
                 timerVarible -= Time.deltaTime;
                 ttime.text = string.Empty;
-                string s = timerVarible.ToString();
+                string s = timerVarible.ToString(System.Globalization.CultureInfo.InvariantCulture);
                 for(int i = 0; i < s.Length; i++)
                 {
                     if(s[i] == '.')

@@ -40,7 +40,7 @@ public class nhaptoan : MonoBehaviour
     public GameObject more, begin, gameover;
     /// <summary>
     /// submit and sumit are separate fields. Start and nhanbegin switch sumit, while a wrong answer
-    /// switches submit.
+    /// switches both off.
     /// </summary>
     public Button submit, a1, a2, a3, a4, a5, a6, a7, a8, a9, a0, sumit, xoa;
     public bool flag;
@@ -3852,6 +3852,7 @@ public class nhaptoan : MonoBehaviour
                 // score equals the number of correct answers.
                 gameover.SetActive(true);
                 submit.interactable = false;
+                sumit.interactable = false;
                 // The final score is written when the game-over panel opens. hiendiem already
                 // holds the same value.
                 diemcuaban.text = "" + diem;

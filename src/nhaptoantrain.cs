@@ -103,7 +103,7 @@ public class nhaptoantrain : MonoBehaviour
                 // Builds the whole-second text by copying digit characters up to the first '.'.
                 // For example, 15.73 shows as "15". Any other character is skipped, so the minus
                 // sign of a value that just went below zero is dropped and -0.02 shows as "0".
-                string s = timerVarible.ToString();
+                string s = timerVarible.ToString(System.Globalization.CultureInfo.InvariantCulture);
                 for (int i = 0; i < s.Length; i++)
                 {
                     if (s[i] == '.')
@@ -124,6 +124,7 @@ public class nhaptoantrain : MonoBehaviour
                 // per timeout, not once per frame.
                 Loop = false;
                 submit.interactable = false;
+                sumit.interactable = false;
                 gameover.SetActive(true);
                 // The key evaluates to "HighScore5". nhansubmid builds the same key, so a timeout
                 // and a wrong answer read and write the same stored best.
@@ -3521,6 +3522,7 @@ public class nhaptoantrain : MonoBehaviour
                 // submit, show the panel, and compare against the best stored under HighScore5.
                 Loop = false;
                 submit.interactable = false;
+                sumit.interactable = false;
                 gameover.SetActive(true);
                 string pre = "HighScore" + (5).ToString();
                 sl = PlayerPrefs.GetInt(pre, 0);

@@ -82,7 +82,7 @@ public class phepcong1 : MonoBehaviour {
                 // The label is rebuilt from scratch each frame. Without clearing it, each frame's
                 // digits would be appended to the last.
                 ttime.text = string.Empty;
-                String szWord = timerVarible.ToString();
+                String szWord = timerVarible.ToString(System.Globalization.CultureInfo.InvariantCulture);
                 // Copies the digits before the decimal point, so whole seconds are shown
                 // truncated: 7.53 shows as 7 and 0.4 shows as 0. Any non-digit character, such as
                 // a minus sign, is dropped.

@@ -68,7 +68,7 @@ public class sosanh1 : MonoBehaviour
                
                 timerVarible -= Time.deltaTime;
                 ttime.text = string.Empty;
-                string x = timerVarible.ToString();
+                string x = timerVarible.ToString(System.Globalization.CultureInfo.InvariantCulture);
 
                 for (int i = 0; i < x.Length; i++)
                 {

@@ -429,10 +429,9 @@ public class traindungsai : MonoBehaviour
             }
             diem++;
             xdiem.text = "" + diem;
-            // Here the question is made before the level update. A band change therefore shows up
-            // one question later than after a correct "right" call.
-            pheptinh();
+            // As in nhandung, the level is updated before the next question is made.
             cap();
+            pheptinh();
         }
         else
         {

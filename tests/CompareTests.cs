@@ -47,7 +47,7 @@ public class CompareTests
     {
         SetBest(4, 0);
         SceneHost host = Start("sosanh", "choi", "nhanbegin");
-        Wait(host, 0.5);
+        WaitWithDecimalComma(host, 0.5);
         Assert.Equal("6", host["ttime"]);
         Wait(host, 5);
         AnswerRight(host, Relate);

@@ -48,7 +48,7 @@ public class FourChoiceTests
     {
         SetBest(1, 0);
         SceneHost host = Start("choihet", "choi", "nhanbegin");
-        Wait(host, 0.5);
+        WaitWithDecimalComma(host, 0.5);
         Assert.Equal("7", host["ttime"]);
         Wait(host, 5);
         AnswerRight(host, Buttons);

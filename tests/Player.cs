@@ -29,6 +29,17 @@ static class Player
         for (int frame = 0; frame < (int)Math.Round(seconds * 10); frame++) host.Frame(0.1f);
     }
 
+    /// <summary>Lets time pass as Wait does, on a device whose culture writes decimals with a comma.</summary>
+    public static void WaitWithDecimalComma(SceneHost host, double seconds)
+    {
+        CultureInfo before = CultureInfo.CurrentCulture;
+        var comma = (CultureInfo)CultureInfo.InvariantCulture.Clone();
+        comma.NumberFormat.NumberDecimalSeparator = ",";
+        CultureInfo.CurrentCulture = comma;
+        try { Wait(host, seconds); }
+        finally { CultureInfo.CurrentCulture = before; }
+    }
+
     /// <summary>The round is still on half a second before the given seconds have passed, and over half a second after.</summary>
     public static void RunsOutAfter(SceneHost host, double seconds)
     {

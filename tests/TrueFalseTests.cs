@@ -1,3 +1,4 @@
+using System.Collections.Generic;
 using Xunit;
 using static Player;
 
@@ -16,7 +17,7 @@ public class TrueFalseTests
         Assert.Equal("on", host["nutdung"]);
         Assert.Equal("on", host["nutsai"]);
         Assert.Matches(@"^\d+ [-+x÷] \d+ = \d+$", host["de"]);
-        Wait(host, 0.5);
+        WaitWithDecimalComma(host, 0.5);
         Assert.Equal("6", host["ttime"]);
 
         Wait(host, 5);
@@ -76,5 +77,22 @@ public class TrueFalseTests
         Assert.Equal("shown", host["gameover"]);
         Assert.Equal("off", host["nutdung"]);
         Assert.Equal("3", host["diemcuaban"]);
+    }
+
+    [Fact]
+    public void PracticeLevelRisesFromAScoreOf21WhenTheWrongButtonScoresIt()
+    {
+        var numbers = new List<long>();
+        for (int crossings = 0; crossings < 12;)
+        {
+            SceneHost host = Start("choidungsai", "luyen", "nhanbegin");
+            for (int score = 0; score < 20; score++) AnswerRight(host, Judge);
+            if (IsTrue(host["de"])) continue;
+            Press(host, "nhansai");
+            Assert.Equal("21", host["xdiem"]);
+            numbers.AddRange(Operands(host["dapan"]));
+            crossings++;
+        }
+        Assert.Contains(numbers, n => n > 5);
     }
 }

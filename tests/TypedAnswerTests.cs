@@ -54,12 +54,13 @@ public class TypedAnswerTests
     {
         SetBest(5, 0);
         SceneHost host = Start("choinhap", "batdau9", "nhanbegin");
-        Wait(host, 0.5);
+        WaitWithDecimalComma(host, 0.5);
         Assert.Equal("15", host["ttime"]);
         Wait(host, 10);
         AnswerRight(host, Keypad);
         RunsOutAfter(host, 16);
         Assert.Equal("off", host["submit"]);
+        Assert.False(host.Press("nhansubmid"));
         Assert.Equal("1", host["diemcuaban"]);
         Assert.Equal("0", host["diemcaonhat"]);
         Assert.Equal(1, Best(5));
