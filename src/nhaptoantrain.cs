@@ -3507,7 +3507,7 @@ public class nhaptoantrain : MonoBehaviour
                 // so Update never counts the new question against the old time.
                 cap();
                 pheptoan();
-                timerVarible = 16;
+                timerVarible = interval;
                 Loop = true;
             }
             else
@@ -3579,7 +3579,7 @@ public class nhaptoantrain : MonoBehaviour
         // first counted frame starts from 16.
         Loop = true;
         pheptoan();
-        timerVarible = 16;
+        timerVarible = interval;
         // Hides the start panel so the round cannot be started again while it runs.
         begin.SetActive(false);
     }

@@ -3772,7 +3772,7 @@ public class phepcong1 : MonoBehaviour {
                 pheptoan();
                 // The timer is reset after the new question is built. Turning Loop back on lets
                 // Update resume the countdown on the next frame.
-                timerVarible = 8f;
+                timerVarible = interval;
                 Loop = true;
             }
             else if (an[1] == 0)
@@ -3843,7 +3843,7 @@ public class phepcong1 : MonoBehaviour {
                 hiendiem.text = string.Empty + diem;
                 cap();
                 pheptoan();
-                timerVarible = 8f;
+                timerVarible = interval;
                 Loop = true;
             }
             else if (an[2] == 0)
@@ -3909,7 +3909,7 @@ public class phepcong1 : MonoBehaviour {
                 // The order against timerVarible does not matter, because Update cannot run
                 // between these two statements.
                 Loop = true;
-                timerVarible = 8f;
+                timerVarible = interval;
             }
             else if (an[3] == 0)
             {
@@ -3972,7 +3972,7 @@ public class phepcong1 : MonoBehaviour {
                 cap();
                 pheptoan();
                 Loop = true;
-                timerVarible = 8f;
+                timerVarible = interval;
             }
             else if (an[4] == 0)
             {
@@ -4035,7 +4035,7 @@ public class phepcong1 : MonoBehaviour {
         Loop = true;
         pheptoan();
         begin.SetActive(false);
-        timerVarible = 8f;
+        timerVarible = interval;
     }
     /// <summary>
     /// Shows the more panel. Nothing here changes Loop, so the countdown keeps its current state
