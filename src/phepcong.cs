@@ -260,19 +260,19 @@ public class phepcong : MonoBehaviour {
 			if (ij==ketquaan) {
 				ij++;
 			}
-			// bless is 0 when the drawn value is new and 2 when it matches one already shown.
-			int bless=0;
+			// trung is 0 when the drawn value is new and 2 when it matches one already shown.
+			int trung=0;
 			while (counter>0) {
 				// The window is ans-50 to ans+49. For ans 1200 the wrong values fall between 1150
 				// and 1249. Since ans is at least 1000, every value shown stays positive.
 				ketquacuaxung=Random.Range(ans-50, ans+50);
 				for(int i=0;i<so.Count;i++){
 					if(so[i]==ketquacuaxung){
-						bless=2;
+						trung=2;
 						break;
 					}
 				}
-				if (bless==0) {
+				if (trung==0) {
 					counter--;
 					so.Add(ketquacuaxung);
 					if (ij==1) {
@@ -290,7 +290,7 @@ public class phepcong : MonoBehaviour {
 					}
 				}
 				// Reset after every draw, so a rejected value does not also block the next one.
-				bless=0;
+				trung=0;
 			}
 		}
 	}

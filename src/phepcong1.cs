@@ -82,18 +82,18 @@ public class phepcong1 : MonoBehaviour {
                 // The label is rebuilt from scratch each frame. Without clearing it, each frame's
                 // digits would be appended to the last.
                 ttime.text = string.Empty;
-                String szWord = timerVarible.ToString(System.Globalization.CultureInfo.InvariantCulture);
+                String tempTimerHolder = timerVarible.ToString(System.Globalization.CultureInfo.InvariantCulture);
                 // Copies the digits before the decimal point, so whole seconds are shown
                 // truncated: 7.53 shows as 7 and 0.4 shows as 0. Any non-digit character, such as
                 // a minus sign, is dropped.
-                for (int i1 = 0; i1 < szWord.Length; i1++)
+                for (int i1 = 0; i1 < tempTimerHolder.Length; i1++)
                 {
-                    if (szWord[i1] == '.')
+                    if (tempTimerHolder[i1] == '.')
                     {
                         break;
                     }
-                    if (szWord[i1] >= '0' && szWord[i1] <= '9')
-                        ttime.text += szWord[i1];
+                    if (tempTimerHolder[i1] >= '0' && tempTimerHolder[i1] <= '9')
+                        ttime.text += tempTimerHolder[i1];
                 }
             }
             else if (timerVarible < 0)
@@ -401,8 +401,8 @@ public class phepcong1 : MonoBehaviour {
             u = 1;
             if (u == x)
                 u++;
-            // tq is 2 when the drawn value matches one already used, and 0 otherwise.
-            int tq = 0;
+            // trung is 2 when the drawn value matches one already used, and 0 otherwise.
+            int trung = 0;
             while (i > 0)
             {
 
@@ -413,15 +413,15 @@ public class phepcong1 : MonoBehaviour {
                 {
                     if (kt[j] == so)
                     {
-                        tq = 2;
+                        trung = 2;
                         break;
                     }
                     else
                     {
-                        tq = 0;
+                        trung = 0;
                     }
                 }
-                if (tq == 0)
+                if (trung == 0)
                 {
                     i--;
                     // Added to the list so later draws reject this value.
@@ -455,7 +455,7 @@ public class phepcong1 : MonoBehaviour {
 
                 }
                 // Cleared so a duplicate found on this pass does not block the next draw.
-                tq = 0;
+                trung = 0;
 
             }
         }

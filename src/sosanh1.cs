@@ -93,15 +93,15 @@ public class sosanh1 : MonoBehaviour
                 bang.interactable = false;
                 gameover.SetActive(true);
                 // điểm cao nhất
-                string cap1 = "HighScore" + 4.ToString();
+                string highScoreKey = "HighScore" + 4.ToString();
                 // sl holds the previous best, read before the save below, so the game-over screen
                 // shows the old record next to the new score.
-                sl = PlayerPrefs.GetInt(cap1, 0);
+                sl = PlayerPrefs.GetInt(highScoreKey, 0);
                 diemcaonhat.text = string.Empty + sl;
                 diemcuaban.text = string.Empty + diem;
                 if (diem > sl)
                 {
-                    PlayerPrefs.SetInt(cap1, diem);
+                    PlayerPrefs.SetInt(highScoreKey, diem);
                     PlayerPrefs.Save();
 
                 }
@@ -278,19 +278,19 @@ public class sosanh1 : MonoBehaviour
         be.image.sprite = gocbe;
         bang.image.sprite = gocbang;
 
-        int plus = 0;
+        int max = 0;
         int min = 0;
         int a = 0, b = 0;
      
         
-        // Random.Range with ints excludes the upper bound, so plus 6 gives 0..5; each level widens
+        // Random.Range with ints excludes the upper bound, so max 6 gives 0..5; each level widens
         // the range by 5.
         if (capcong == 1)
         {
             min = 0;
-            plus = 6;
-            a = Random.Range(min, plus);
-            b = Random.Range(min, plus);
+            max = 6;
+            a = Random.Range(min, max);
+            b = Random.Range(min, max);
             if (a == b)
             {
                 loai = 1;
@@ -310,9 +310,9 @@ public class sosanh1 : MonoBehaviour
         {
             min = 0;
             // Range 0..10.
-            plus = 11;
-            a = Random.Range(min, plus);
-            b = Random.Range(min, plus);
+            max = 11;
+            a = Random.Range(min, max);
+            b = Random.Range(min, max);
             if (a == b)
             {
                 loai = 1;
@@ -331,9 +331,9 @@ public class sosanh1 : MonoBehaviour
         else if (capcong == 3)
         {
             min = 0;
-            plus = 16;
-            a = Random.Range(min, plus);
-            b = Random.Range(min, plus);
+            max = 16;
+            a = Random.Range(min, max);
+            b = Random.Range(min, max);
             if (a == b)
             {
                 loai = 1;
@@ -352,9 +352,9 @@ public class sosanh1 : MonoBehaviour
         else if (capcong == 4)
         {
             min = 0;
-            plus = 21;
-            a = Random.Range(min, plus);
-            b = Random.Range(min, plus);
+            max = 21;
+            a = Random.Range(min, max);
+            b = Random.Range(min, max);
             if (a == b)
             {
                 loai = 1;
@@ -373,9 +373,9 @@ public class sosanh1 : MonoBehaviour
         else if (capcong == 5)
         {
             min = 0;
-            plus = 26;
-            a = Random.Range(min, plus);
-            b = Random.Range(min, plus);
+            max = 26;
+            a = Random.Range(min, max);
+            b = Random.Range(min, max);
             if (a == b)
             {
                 loai = 1;
@@ -394,9 +394,9 @@ public class sosanh1 : MonoBehaviour
         else if (capcong == 6)
         {
             min = 0;
-            plus = 31;
-            a = Random.Range(min, plus);
-            b = Random.Range(min, plus);
+            max = 31;
+            a = Random.Range(min, max);
+            b = Random.Range(min, max);
             if (a == b)
             {
                 loai = 1;
@@ -416,9 +416,9 @@ public class sosanh1 : MonoBehaviour
         else if (capcong == 7)
         {
             min = 0;
-            plus = 36;
-            a = Random.Range(min, plus);
-            b = Random.Range(min, plus);
+            max = 36;
+            a = Random.Range(min, max);
+            b = Random.Range(min, max);
             if (a == b)
             {
                 loai = 1;
@@ -438,9 +438,9 @@ public class sosanh1 : MonoBehaviour
         else if (capcong == 8)
         {
             min = 0;
-            plus = 41;
-            a = Random.Range(min, plus);
-            b = Random.Range(min, plus);
+            max = 41;
+            a = Random.Range(min, max);
+            b = Random.Range(min, max);
             if (a == b)
             {
                 loai = 1;
@@ -460,9 +460,9 @@ public class sosanh1 : MonoBehaviour
         else if (capcong == 9)
         {
             min = 0;
-            plus = 46;
-            a = Random.Range(min, plus);
-            b = Random.Range(min, plus);
+            max = 46;
+            a = Random.Range(min, max);
+            b = Random.Range(min, max);
             if (a == b)
             {
                 loai = 1;
@@ -481,9 +481,9 @@ public class sosanh1 : MonoBehaviour
         else if (capcong == 10)
         {
             min = 0;
-            plus = 51;
-            a = Random.Range(min, plus);
-            b = Random.Range(min, plus);
+            max = 51;
+            a = Random.Range(min, max);
+            b = Random.Range(min, max);
             if (a == b)
             {
                 loai = 1;
@@ -503,9 +503,9 @@ public class sosanh1 : MonoBehaviour
         else if (capcong == 11)
         {
             min = 0;
-            plus = 56;
-            a = Random.Range(min, plus);
-            b = Random.Range(min, plus);
+            max = 56;
+            a = Random.Range(min, max);
+            b = Random.Range(min, max);
             if (a == b)
             {
                 loai = 1;
@@ -525,9 +525,9 @@ public class sosanh1 : MonoBehaviour
         else if (capcong == 12)
         {
             min = 0;
-            plus = 61;
-            a = Random.Range(min, plus);
-            b = Random.Range(min, plus);
+            max = 61;
+            a = Random.Range(min, max);
+            b = Random.Range(min, max);
             if (a == b)
             {
                 loai = 1;
@@ -547,9 +547,9 @@ public class sosanh1 : MonoBehaviour
         else if (capcong == 13)
         {
             min = 0;
-            plus = 66;
-            a = Random.Range(min, plus);
-            b = Random.Range(min, plus);
+            max = 66;
+            a = Random.Range(min, max);
+            b = Random.Range(min, max);
             if (a == b)
             {
                 loai = 1;
@@ -569,9 +569,9 @@ public class sosanh1 : MonoBehaviour
         else if (capcong == 14)
         {
             min = 0;
-            plus = 71;
-            a = Random.Range(min, plus);
-            b = Random.Range(min, plus);
+            max = 71;
+            a = Random.Range(min, max);
+            b = Random.Range(min, max);
             if (a == b)
             {
                 loai = 1;
@@ -591,9 +591,9 @@ public class sosanh1 : MonoBehaviour
         else if (capcong == 15)
         {
             min = 0;
-            plus = 76;
-            a = Random.Range(min, plus);
-            b = Random.Range(min, plus);
+            max = 76;
+            a = Random.Range(min, max);
+            b = Random.Range(min, max);
             if (a == b)
             {
                 loai = 1;
@@ -613,9 +613,9 @@ public class sosanh1 : MonoBehaviour
         else if (capcong == 16)
         {
             min = 0;
-            plus = 81;
-            a = Random.Range(min, plus);
-            b = Random.Range(min, plus);
+            max = 81;
+            a = Random.Range(min, max);
+            b = Random.Range(min, max);
             if (a == b)
             {
                 loai = 1;
@@ -635,9 +635,9 @@ public class sosanh1 : MonoBehaviour
         else if (capcong == 17)
         {
             min = 0;
-            plus = 86;
-            a = Random.Range(min, plus);
-            b = Random.Range(min, plus);
+            max = 86;
+            a = Random.Range(min, max);
+            b = Random.Range(min, max);
             if (a == b)
             {
                 loai = 1;
@@ -657,9 +657,9 @@ public class sosanh1 : MonoBehaviour
         else if (capcong == 18)
         {
             min = 0;
-            plus = 91;
-            a = Random.Range(min, plus);
-            b = Random.Range(min, plus);
+            max = 91;
+            a = Random.Range(min, max);
+            b = Random.Range(min, max);
             if (a == b)
             {
                 loai = 1;
@@ -679,9 +679,9 @@ public class sosanh1 : MonoBehaviour
         else if (capcong == 19)
         {
             min = 0;
-            plus = 96;
-            a = Random.Range(min, plus);
-            b = Random.Range(min, plus);
+            max = 96;
+            a = Random.Range(min, max);
+            b = Random.Range(min, max);
             if (a == b)
             {
                 loai = 1;
@@ -701,9 +701,9 @@ public class sosanh1 : MonoBehaviour
         else if (capcong == 20)
         {
             min = 0;
-            plus = 101;
-            a = Random.Range(min, plus);
-            b = Random.Range(min, plus);
+            max = 101;
+            a = Random.Range(min, max);
+            b = Random.Range(min, max);
             if (a == b)
             {
                 loai = 1;
@@ -723,9 +723,9 @@ public class sosanh1 : MonoBehaviour
         else if (capcong == 21)
         {
             min = 0;
-            plus = 106;
-            a = Random.Range(min, plus);
-            b = Random.Range(min, plus);
+            max = 106;
+            a = Random.Range(min, max);
+            b = Random.Range(min, max);
             if (a == b)
             {
                 loai = 1;
@@ -745,9 +745,9 @@ public class sosanh1 : MonoBehaviour
         else if (capcong == 22)
         {
             min = 0;
-            plus = 111;
-            a = Random.Range(min, plus);
-            b = Random.Range(min, plus);
+            max = 111;
+            a = Random.Range(min, max);
+            b = Random.Range(min, max);
             if (a == b)
             {
                 loai = 1;
@@ -767,9 +767,9 @@ public class sosanh1 : MonoBehaviour
         else if (capcong == 23)
         {
             min = 0;
-            plus = 116;
-            a = Random.Range(min, plus);
-            b = Random.Range(min, plus);
+            max = 116;
+            a = Random.Range(min, max);
+            b = Random.Range(min, max);
             if (a == b)
             {
                 loai = 1;
@@ -789,9 +789,9 @@ public class sosanh1 : MonoBehaviour
         else if (capcong == 24)
         {
             min = 0;
-            plus = 121;
-            a = Random.Range(min, plus);
-            b = Random.Range(min, plus);
+            max = 121;
+            a = Random.Range(min, max);
+            b = Random.Range(min, max);
             if (a == b)
             {
                 loai = 1;
@@ -813,9 +813,9 @@ public class sosanh1 : MonoBehaviour
             // From level 25 the lower bound rises as well (20..130 here), so small numbers stop
             // appearing.
             min = 20;
-            plus = 131;
-            a = Random.Range(min, plus);
-            b = Random.Range(min, plus);
+            max = 131;
+            a = Random.Range(min, max);
+            b = Random.Range(min, max);
             if (a == b)
             {
                 loai = 1;
@@ -835,9 +835,9 @@ public class sosanh1 : MonoBehaviour
         else if (capcong == 26)
         {
             min = 30;
-            plus = 141;
-            a = Random.Range(min, plus);
-            b = Random.Range(min, plus);
+            max = 141;
+            a = Random.Range(min, max);
+            b = Random.Range(min, max);
             if (a == b)
             {
                 loai = 1;
@@ -857,9 +857,9 @@ public class sosanh1 : MonoBehaviour
         else if (capcong == 27)
         {
             min = 40;
-            plus = 151;
-            a = Random.Range(min, plus);
-            b = Random.Range(min, plus);
+            max = 151;
+            a = Random.Range(min, max);
+            b = Random.Range(min, max);
             if (a == b)
             {
                 loai = 1;
@@ -879,9 +879,9 @@ public class sosanh1 : MonoBehaviour
         else if (capcong == 28)
         {
             min = 50;
-            plus = 161;
-            a = Random.Range(min, plus);
-            b = Random.Range(min, plus);
+            max = 161;
+            a = Random.Range(min, max);
+            b = Random.Range(min, max);
             if (a == b)
             {
                 loai = 1;
@@ -901,9 +901,9 @@ public class sosanh1 : MonoBehaviour
         else if (capcong == 29)
         {
             min = 60;
-            plus = 171;
-            a = Random.Range(min, plus);
-            b = Random.Range(min, plus);
+            max = 171;
+            a = Random.Range(min, max);
+            b = Random.Range(min, max);
             if (a == b)
             {
                 loai = 1;
@@ -923,9 +923,9 @@ public class sosanh1 : MonoBehaviour
         else if (capcong == 30)
         {
             min = 70;
-            plus = 181;
-            a = Random.Range(min, plus);
-            b = Random.Range(min, plus);
+            max = 181;
+            a = Random.Range(min, max);
+            b = Random.Range(min, max);
             if (a == b)
             {
                 loai = 1;
@@ -945,9 +945,9 @@ public class sosanh1 : MonoBehaviour
         else if (capcong == 31)
         {
             min = 80;
-            plus = 191;
-            a = Random.Range(min, plus);
-            b = Random.Range(min, plus);
+            max = 191;
+            a = Random.Range(min, max);
+            b = Random.Range(min, max);
             if (a == b)
             {
                 loai = 1;
@@ -967,9 +967,9 @@ public class sosanh1 : MonoBehaviour
         else if (capcong == 32)
         {
             min = 90;
-            plus = 201;
-            a = Random.Range(min, plus);
-            b = Random.Range(min, plus);
+            max = 201;
+            a = Random.Range(min, max);
+            b = Random.Range(min, max);
             if (a == b)
             {
                 loai = 1;
@@ -990,9 +990,9 @@ public class sosanh1 : MonoBehaviour
         else if (capcong == 33)
         {
             min = 100;
-            plus = 231;
-            a = Random.Range(min, plus);
-            b = Random.Range(min, plus);
+            max = 231;
+            a = Random.Range(min, max);
+            b = Random.Range(min, max);
             if (a == b)
             {
                 loai = 1;
@@ -1012,9 +1012,9 @@ public class sosanh1 : MonoBehaviour
         else if (capcong == 34)
         {
             min = 120;
-            plus = 261;
-            a = Random.Range(min, plus);
-            b = Random.Range(min, plus);
+            max = 261;
+            a = Random.Range(min, max);
+            b = Random.Range(min, max);
             if (a == b)
             {
                 loai = 1;
@@ -1034,9 +1034,9 @@ public class sosanh1 : MonoBehaviour
         else if (capcong == 35)
         {
             min = 150;
-            plus = 301;
-            a = Random.Range(min, plus);
-            b = Random.Range(min, plus);
+            max = 301;
+            a = Random.Range(min, max);
+            b = Random.Range(min, max);
             if (a == b)
             {
                 loai = 1;
@@ -1057,9 +1057,9 @@ public class sosanh1 : MonoBehaviour
         {
             min = 200;
             // Range 200..600.
-            plus = 601;
-            a = Random.Range(min, plus);
-            b = Random.Range(min, plus);
+            max = 601;
+            a = Random.Range(min, max);
+            b = Random.Range(min, max);
             if (a == b)
             {
                 loai = 1;
@@ -1079,9 +1079,9 @@ public class sosanh1 : MonoBehaviour
         else if (capcong > 36)
         {
             min = 500;
-            plus = 1001;
-            a = Random.Range(min, plus);
-            b = Random.Range(min, plus);
+            max = 1001;
+            a = Random.Range(min, max);
+            b = Random.Range(min, max);
             if (a == b)
             {
                 loai = 1;
@@ -1163,15 +1163,15 @@ public class sosanh1 : MonoBehaviour
                 be.interactable = false;
                 gameover.SetActive(true);
                 // điểm cao nhất
-                string cap1 = "HighScore" + 4.ToString();
-                sl = PlayerPrefs.GetInt(cap1, 0);
+                string highScoreKey = "HighScore" + 4.ToString();
+                sl = PlayerPrefs.GetInt(highScoreKey, 0);
                 diemcaonhat.text = string.Empty + sl;
                 diemcuaban.text = string.Empty + diem;
                 // Only a strictly greater score is saved; a tie keeps the stored value and an
                 // empty store reads as 0.
                 if (diem > sl)
                 {
-                    PlayerPrefs.SetInt(cap1, diem);
+                    PlayerPrefs.SetInt(highScoreKey, diem);
                     PlayerPrefs.Save();
 
                 }
@@ -1229,13 +1229,13 @@ public class sosanh1 : MonoBehaviour
                 be.interactable = false;
                 gameover.SetActive(true);
                 // điểm cao nhất
-                string cap1 = "HighScore" + 4.ToString();
-                sl = PlayerPrefs.GetInt(cap1, 0);
+                string highScoreKey = "HighScore" + 4.ToString();
+                sl = PlayerPrefs.GetInt(highScoreKey, 0);
                 diemcaonhat.text = string.Empty + sl;
                 diemcuaban.text = string.Empty + diem;
                 if (diem > sl)
                 {
-                    PlayerPrefs.SetInt(cap1, diem);
+                    PlayerPrefs.SetInt(highScoreKey, diem);
                     PlayerPrefs.Save();
 
                 }
@@ -1296,13 +1296,13 @@ public class sosanh1 : MonoBehaviour
                 be.interactable = false;
                 gameover.SetActive(true);
                 // điểm cao nhất
-                string cap1 = "HighScore" + 4.ToString();
-                sl = PlayerPrefs.GetInt(cap1, 0);
+                string highScoreKey = "HighScore" + 4.ToString();
+                sl = PlayerPrefs.GetInt(highScoreKey, 0);
                 diemcaonhat.text = string.Empty + sl;
                 diemcuaban.text = string.Empty + diem;
                 if (diem > sl)
                 {
-                    PlayerPrefs.SetInt(cap1, diem);
+                    PlayerPrefs.SetInt(highScoreKey, diem);
                     PlayerPrefs.Save();
 
                 }

@@ -61,11 +61,11 @@ public class traincuuchuong : MonoBehaviour {
 		}
 		int dem = 3;
 		int r;
-		int random = 1;
-		// random walks the slots 1 to 4 in order and steps over slot i, so the three distractors
+		int th = 1;
+		// th walks the slots 1 to 4 in order and steps over slot i, so the three distractors
 		// always fill the three slots not holding the answer.
-		if (random == i) {
-			random++;
+		if (th == i) {
+			th++;
 		}
 		// The product of two numbers from 1 to 10 is always 1 to 100, so only the first three
 		// branches can run here.
@@ -79,18 +79,18 @@ public class traincuuchuong : MonoBehaviour {
 				if (v [r] == 0) {
 					dem--;
 					v [r]++;
-					if (random == 1) {
+					if (th == 1) {
 						nuta.text=string.Empty+r;
-					} else if(random==2) {
+					} else if(th==2) {
 						nutb.text=string.Empty+r;
-					} else if(random==3) {
+					} else if(th==3) {
 						nutc.text=string.Empty+r;
-					} else if(random==4) {
+					} else if(th==4) {
 						nutd.text=string.Empty+r;
 					}
-					random++;
-					if (random == i) {
-						random++;
+					th++;
+					if (th == i) {
+						th++;
 					}
 				}
 			}
@@ -115,9 +115,9 @@ public class traincuuchuong : MonoBehaviour {
 			int [] v=new int[1000];
 			v [ans]++;
 			dem = 3;
-			random = 1;
-			if (random == i) {
-				random++;
+			th = 1;
+			if (th == i) {
+				th++;
 			}
 			while (dem>0) {
 				// Distractors come from ans-10 to ans+9. For 7 x 8 = 56 that is 46 to 65. For ans
@@ -126,18 +126,18 @@ public class traincuuchuong : MonoBehaviour {
 				if (v [r] == 0) {
 					dem--;
 					v [r]++;
-					if (random == 1) {
+					if (th == 1) {
 						nuta.text=string.Empty+r;
-					} else if(random==2) {
+					} else if(th==2) {
 						nutb.text=string.Empty+r;
-					} else if(random==3) {
+					} else if(th==3) {
 						nutc.text=string.Empty+r;
-					} else if(random==4) {
+					} else if(th==4) {
 						nutd.text=string.Empty+r;
 					}
-					random++;
-					if (random == i) {
-						random++;
+					th++;
+					if (th == i) {
+						th++;
 					}
 				}
 			}
@@ -162,27 +162,27 @@ public class traincuuchuong : MonoBehaviour {
 			int [] v=new int[1009];
 			v [ans]++;
 			dem = 3;
-			random = 1;
-			if (random == i) {
-				random++;
+			th = 1;
+			if (th == i) {
+				th++;
 			}
 			while (dem>0) {
 				r = UnityEngine.Random.Range (ans - 20, ans + 20);
 				if (v [r] == 0) {
 					dem--;
 					v [r]++;
-					if (random == 1) {
+					if (th == 1) {
 						nuta.text=string.Empty+r;
-					} else if(random==2) {
+					} else if(th==2) {
 						nutb.text=string.Empty+r;
-					} else if(random==3) {
+					} else if(th==3) {
 						nutc.text=string.Empty+r;
-					} else if(random==4) {
+					} else if(th==4) {
 						nutd.text=string.Empty+r;
 					}
-					random++;
-					if (random == i) {
-						random++;
+					th++;
+					if (th == i) {
+						th++;
 					}
 				}
 			}
@@ -207,9 +207,9 @@ public class traincuuchuong : MonoBehaviour {
 			List<int> a=new List<int>();
 			a.Add (ans);
 			dem = 3;
-			random = 1;
-			if (random == i) {
-				random++;
+			th = 1;
+			if (th == i) {
+				th++;
 			}
 			// k is set to 2 when r already appears in a, and reset after each draw so the next
 			// draw starts clean.
@@ -225,18 +225,18 @@ public class traincuuchuong : MonoBehaviour {
 				if (k == 0) {
 					dem--;
 					a.Add (r);
-					if (random == 1) {
+					if (th == 1) {
 						nuta.text=string.Empty+r;
-					} else if(random==2) {
+					} else if(th==2) {
 						nutb.text=string.Empty+r;
-					} else if(random==3) {
+					} else if(th==3) {
 						nutc.text=string.Empty+r;
-					} else if(random==4) {
+					} else if(th==4) {
 						nutd.text=string.Empty+r;
 					}
-					random++;
-					if (random == i) {
-						random++;
+					th++;
+					if (th == i) {
+						th++;
 					}
 				}
 				k = 0;
@@ -253,9 +253,9 @@ public class traincuuchuong : MonoBehaviour {
 		cc.image.sprite = goc;
 		int a, b, ans;
 		// Range(1, 11) gives factors 1 to 10 inclusive.
-		int f = 1, i = 11;
-		a = UnityEngine.Random.Range (f, i);
-		b = UnityEngine.Random.Range (f, i);
+		int d = 1, e = 11;
+		a = UnityEngine.Random.Range (d, e);
+		b = UnityEngine.Random.Range (d, e);
 		ans = a * b;
 		createans(ans);
 		// dapan holds the full solved equation for display once the round ends; de shows the
